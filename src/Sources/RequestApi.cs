@@ -1,0 +1,58 @@
+using RestSharp;
+using RestSharp.Authenticators;
+using RestSharp.Deserializers;
+using System;
+using System.Net;
+
+namespace AssetPrinterListener.Sources
+{
+    public class RequestApi
+    {
+        protected string BaseUrl = "";
+
+        protected string _accountSid;
+        protected string _secretKey;
+
+        public T Execute<T>(RestRequest request) where T : new()
+        {
+            var client = new RestClient();
+            client.BaseUrl = new Uri(BaseUrl);
+
+            client.Authenticator = new HttpBasicAuthenticator(_accountSid, _secretKey);
+
+
+            var response = client.Execute<T>(request);
+
+            Console.WriteLine(response.Content.ToString());
+            if (response.ErrorException != null)
+            {
+                var twilioException = new ApplicationException("Error retrieving response.  Check inner details for more info.", response.ErrorException);
+                throw twilioException;
+            }
+            return response.Data;
+        }
+
+        public ApiResponse ExecuteNonResult(RestRequest request)
+        {
+            ApiResponse result = new ApiResponse();
+            var client = new RestClient();
+            client.BaseUrl = new Uri(BaseUrl);
+            client.Authenticator = new HttpBasicAuthenticator(_accountSid, _secretKey);
+
+
+            var response = client.Execute(request);
+            Console.WriteLine(response.Content.ToString());
+
+            var deserializer = new JsonDeserializer();
+            result = deserializer.Deserialize<ApiResponse>(response);
+
+            if (response.StatusCode != HttpStatusCode.OK)
+                result.success = false;
+            else
+                result.success = true;
+
+            return result;
+        }
+
+    }
+}
