@@ -1,0 +1,7 @@
+namespace AssetPrinterListener.Sources
+{
+    public class BarcodeData
+    {
+        public string barcode { get; set; }
+    }
+}
