@@ -8,7 +8,6 @@ namespace AssetPrinterListener
         [STAThread]
         private static void Main()
         {
-            Application.EnableVisualStyles();
             Application.Run(new ListenerForm());
         }
     }
