@@ -1,5 +1,4 @@
 # Stand-in for the server's printing queue, which can't be had here.
-# python3 stubs/server.py PORT USERNAME PASSWORD BARCODE...  (listens on 127.0.0.1 only)
 import json
 import sys
 from http.server import BaseHTTPRequestHandler, HTTPServer

@@ -48,6 +48,8 @@ namespace AssetPrinterListener.Tests
             Assert.Contains(expected, output.ToString());
             Assert.Equal(left == 0, output.ToString().Contains("LABEL B2 font 12 barcode scale 3 sub text 70%"));
             Assert.Equal(left, new AssetApi("user", "secret").GetAssets("user", "secret").Count);
+            Settings.Domain = "127.0.0.1:1";
+            Assert.False(new AssetApi("user", "secret").UpdatePrinted("A1", "user", "secret").success);
         }
     }
 }

@@ -4,7 +4,7 @@ namespace AssetPrinterListener.Properties
 {
     internal sealed class Settings : ApplicationSettingsBase
     {
-        public static Settings Default { get; } = (Settings)Synchronized(new Settings());
+        public static Settings Default { get; } = new Settings();
 
         [UserScopedSetting, DefaultSettingValue("")]
         public string Domain

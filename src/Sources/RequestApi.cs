@@ -45,7 +45,14 @@ namespace AssetPrinterListener.Sources
             Console.WriteLine(response.Content.ToString());
 
             var deserializer = new JsonDeserializer();
-            result = deserializer.Deserialize<ApiResponse>(response);
+            try
+            {
+                result = deserializer.Deserialize<ApiResponse>(response) ?? result;
+            }
+            catch (Exception ex)
+            {
+                result.message = response.ErrorMessage ?? ex.Message;
+            }
 
             if (response.StatusCode != HttpStatusCode.OK)
                 result.success = false;
