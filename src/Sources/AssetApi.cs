@@ -11,11 +11,11 @@ namespace AssetPrinterListener.Sources
     /// </summary>
     internal class AssetApi : RequestApi
     {
-        public AssetApi(string accountSid, string secretKey)
+        public AssetApi(string username, string password)
         {
             BaseUrl = Settings.FullDomainProtocol();
-            _accountSid = accountSid;
-            _secretKey = secretKey;
+            _username = username;
+            _password = password;
         }
 
         public List<BarcodeData> GetAssets(string username, string password)

@@ -11,15 +11,15 @@ namespace AssetPrinterListener.Sources
     {
         protected string BaseUrl = "";
 
-        protected string _accountSid;
-        protected string _secretKey;
+        protected string _username;
+        protected string _password;
 
         public T Execute<T>(RestRequest request) where T : new()
         {
             var client = new RestClient();
             client.BaseUrl = new Uri(BaseUrl);
 
-            client.Authenticator = new HttpBasicAuthenticator(_accountSid, _secretKey);
+            client.Authenticator = new HttpBasicAuthenticator(_username, _password);
 
 
             var response = client.Execute<T>(request);
@@ -27,8 +27,7 @@ namespace AssetPrinterListener.Sources
             Console.WriteLine(response.Content.ToString());
             if (response.ErrorException != null)
             {
-                var twilioException = new ApplicationException("Error retrieving response.  Check inner details for more info.", response.ErrorException);
-                throw twilioException;
+                throw new ApplicationException("Error retrieving response.  Check inner details for more info.", response.ErrorException);
             }
             return response.Data;
         }
@@ -38,7 +37,7 @@ namespace AssetPrinterListener.Sources
             ApiResponse result = new ApiResponse();
             var client = new RestClient();
             client.BaseUrl = new Uri(BaseUrl);
-            client.Authenticator = new HttpBasicAuthenticator(_accountSid, _secretKey);
+            client.Authenticator = new HttpBasicAuthenticator(_username, _password);
 
 
             var response = client.Execute(request);
