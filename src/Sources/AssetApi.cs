@@ -1,7 +1,5 @@
 using AssetPrinterListener.StaticSession;
 using RestSharp;
-using RestSharp.Authenticators;
-using RestSharp.Deserializers;
 using System.Collections.Generic;
 
 namespace AssetPrinterListener.Sources

@@ -1,6 +1,5 @@
 using RestSharp;
 using RestSharp.Authenticators;
-using RestSharp.Deserializers;
 using RestSharp.Serialization.Json;
 using System;
 using System.Net;
